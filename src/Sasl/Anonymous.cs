@@ -1,0 +1,6 @@
+namespace Sasl.Anonymous
+{
+    public class AnonymousClientMechanism
+    {
+    }
+}
